@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Drawing;
+using System.IO;
+
+namespace cc
+{
+    class ccfenge
+    {
+        /// <summary>
+        /// Cuts the image into a grid of tiles, writes each tile next to an HTML page built from
+        /// the template, and puts both in ImgSavePath plus the full file name (extension included)
+        /// as a folder.
+        /// </summary>
+        public void imgfenge(string imagePath, int widthCount, int heightCount, string htmltems, String ImgSavePath)
+        {
+            String ImgName = imagePath.Split('\\')[imagePath.Split('\\').Length - 1];
+            String front = ".";
+            // The extension is the text after the last dot. A file name with no dot gives ".name"
+            // here, and the Remove below then leaves an empty base name.
+            String ImgExten = front + ImgName.Split('.')[ImgName.Split('.').Length - 1];
+            String ImgNameNoExten = ImgName.Remove(ImgName.Length - ImgExten.Length);
+
+            String Imgfilepath = ImgSavePath + ImgName + "\\";
+
+            try
+            {
+                if (!System.IO.Directory.Exists(Imgfilepath))//判断目录是否存在
+                    System.IO.Directory.CreateDirectory(Imgfilepath);//创建目录
+                Image sourceImage = Image.FromFile(@imagePath);
+                // Tile size is rounded up so the tiles cover the whole image. For 1000 px across 3
+                // tiles, each is 334 px and the last one is clipped to 332.
+                int ChunWidth = int.Parse(Math.Ceiling(sourceImage.Width * 1.0 / widthCount * 1.0).ToString());
+                int ChunHeight = int.Parse(Math.Ceiling(sourceImage.Height * 1.0 / heightCount * 1.0).ToString());
+
+                // With cbType 1 the two inputs are read as tile width and height in pixels, not as
+                // tile counts, so the values are swapped. The count then comes from the ceiling
+                // division above.
+                if (ccDefault.cbType == 1)
+                {
+                    int Tem = ChunWidth;
+                    ChunWidth = widthCount;
+                    widthCount = Tem;
+                    Tem = ChunHeight;
+                    ChunHeight = heightCount;
+                    heightCount = Tem;
+                }
+
+                StringBuilder HtmlBuilder = new StringBuilder();
+                // The template must hold [tr], [td], [/td] and [/tr] in this order. Text before
+                // [tr] is written once, the part between [tr] and [td] starts each row, and
+                // [td]..[/td] is repeated for each cell. A missing marker makes IndexOf return -1
+                // and Substring throw.
+                HtmlBuilder.Append(htmltems.Substring(0, htmltems.IndexOf("[tr]")));
+                HtmlBuilder.Append(Environment.NewLine);
+                for (int i = 0; i < heightCount; i++)
+                {
+                    HtmlBuilder.Append(htmltems.Substring(htmltems.IndexOf("[tr]") + 4, htmltems.IndexOf("[td]") - htmltems.IndexOf("[tr]") - 4)); HtmlBuilder.Append(Environment.NewLine);
+                    for (int j = 0; j < widthCount; j++)
+                    {
+                        // Tiles are named row x column, so row 2, column 5 of a.jpg is a_2x5.jpg,
+                        // and {picName} in the cell template is replaced with that name.
+                        string picName = string.Format("{0}_{1}{2}", ImgNameNoExten, (i + "x" + j), ImgExten);
+                        String itemText = htmltems.Substring(htmltems.IndexOf("[td]") + 4, htmltems.IndexOf("[/td]") - htmltems.IndexOf("[td]") - 4).Replace("{picName}", picName);
+                        HtmlBuilder.Append(itemText); HtmlBuilder.Append(Environment.NewLine);
+                        int x = j * ChunWidth;
+                        int y = i * ChunHeight;
+                        // Edge tiles are shrunk to what is left of the image. With few pixels and
+                        // many tiles, x can go past the width and give a zero or negative size.
+                        int cwidth = x + ChunWidth > sourceImage.Width ? sourceImage.Width - x : ChunWidth;
+                        int cheight = y + ChunHeight > sourceImage.Height ? sourceImage.Height - y : ChunHeight;
+
+                        Creatpic(sourceImage, new Rectangle(x, y, cwidth, cheight), Imgfilepath + picName);
+                    }
+                    HtmlBuilder.Append(htmltems.Substring(htmltems.IndexOf("[/td]") + 5, htmltems.IndexOf("[/tr]") - htmltems.IndexOf("[/td]") - 5)); HtmlBuilder.Append(Environment.NewLine);
+                }
+                HtmlBuilder.Append(htmltems.Substring(htmltems.IndexOf("[/tr]") + 5));
+
+                String HtmlpathFilename = Imgfilepath + "\\" + ImgNameNoExten + ".html";
+                FileStream HtmlNot = new FileStream(@HtmlpathFilename, FileMode.Create, FileAccess.ReadWrite);
+                // The page is written in GB2312, so template text must be representable in that
+                // code page.
+                StreamWriter HtmlNotWriter = new StreamWriter(HtmlNot, System.Text.Encoding.GetEncoding("gb2312"));
+                HtmlNotWriter.Write(HtmlBuilder.ToString());
+                HtmlNotWriter.Flush();
+                HtmlNotWriter.Close();
+                HtmlNot.Close();
+
+                sourceImage.Dispose();
+            }
+            catch (Exception ex)
+            {
+                // Any failure is rethrown as a plain Exception with the original as its inner
+                // exception. The source image is not disposed on this path.
+                throw new Exception(ex.Message, ex);
+            }
+
+        }
+
+        private void Creatpic(Image inputImg, Rectangle rect, String filefullname)
+        {
+            Bitmap Smallimg_0 = new Bitmap(rect.Width, rect.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics CreatFromImg_0 = Graphics.FromImage(Smallimg_0);
+            CreatFromImg_0.DrawImage(inputImg, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+            CreatFromImg_0.Save();
+
+            // Only jpg, jpe, jpeg and bmp are saved. Any other extension draws the tile and writes
+            // no file, while the HTML still refers to it.
+            String fileext = filefullname.Split('.')[filefullname.Split('.').Length - 1].ToLower();
+            switch (fileext)
+            {
+                case "jpg": case "jpe": case "jpeg":
+                    Smallimg_0.Save(@filefullname, System.Drawing.Imaging.ImageFormat.Jpeg); break;
+                case "bmp": Smallimg_0.Save(@filefullname, System.Drawing.Imaging.ImageFormat.Bmp); break;
+                default: break;
+            }
+        }
+    }
+}
