@@ -54,11 +54,11 @@ namespace cc
         /// </summary>
         private void ccMain_Load(object sender, EventArgs e)
         {
-            ccini cini = new ccini(Environment.CurrentDirectory + "\\cc.ini"); ;
+            ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini"); ;
             ccDefault.cbType = cini.ReadInteger("cc", "cbType", 0);
             ccDefault.nudWidth = cini.ReadInteger("cc", "nudWidth", 10);
             ccDefault.undHeight = cini.ReadInteger("cc", "undHeight", 10);
-            ccDefault.imgSavePath = cini.ReadString("cc", "imgSavePath", Environment.CurrentDirectory + "\\imgSplit");
+            ccDefault.imgSavePath = cini.ReadString("cc", "imgSavePath", Environment.CurrentDirectory + Path.DirectorySeparatorChar + "imgSplit");
             ccDefault.cbIsDefault = cini.ReadBool("cc", "cbIsDefault", false);
             ccDefault.nudThreads = cini.ReadInteger("cc", "nudThreads", 5);
             ccDefault.nudThreadSleep = cini.ReadInteger("cc", "nudThreadSleep", 1000);
@@ -146,14 +146,14 @@ namespace cc
                 string[] fileNames = fileDialog.FileNames;
                 foreach (var fileName in fileNames)
                 {
-                    // The key is the part after the last backslash, the same as the imgName the
+                    // The key is the part after the last path separator, the same as the imgName the
                     // folder path stores.
-                    if (!lv_images.isHave(fileName.Split('\\')[fileName.Split('\\').Length-1]))
+                    if (!lv_images.isHave(fileName.Split(Path.DirectorySeparatorChar)[fileName.Split(Path.DirectorySeparatorChar).Length-1]))
                     {
                         FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                         Image image = Image.FromFile(fileName);
                         imgInfo i = new imgInfo();
-                        i.imgName = fileName.Split('\\')[fileName.Split('\\').Length - 1];
+                        i.imgName = fileName.Split(Path.DirectorySeparatorChar)[fileName.Split(Path.DirectorySeparatorChar).Length - 1];
                         i.imgSize = fs.Length;
                         i.imgWidth = image.Width;
                         i.imgHeight = image.Height;
@@ -163,7 +163,7 @@ namespace cc
                     }
                     else
                     {
-                        MessageBox.Show(fileName.Split('\\')[fileName.Split('\\').Length - 1] + "已经存在！");
+                        MessageBox.Show(fileName.Split(Path.DirectorySeparatorChar)[fileName.Split(Path.DirectorySeparatorChar).Length - 1] + "已经存在！");
                     }
                 }
                 updateState();
@@ -312,8 +312,8 @@ namespace cc
             // as they stand.
             if (ccDefault.cbIsDefault || configRun.ShowDialog() == DialogResult.OK)
             {
-                // Lets the worker threads write to the list view, status label and tracking box
-                // directly without an exception.
+                // The workers hand their list view, status label and tracking box updates to the
+                // UI thread (Invoke).
                 Control.CheckForIllegalCrossThreadCalls = false;
                 // Counted before the workers start; each worker keeps taking pictures until this
                 // reaches 0.
@@ -346,6 +346,7 @@ namespace cc
         {
             double threadCountTime=0;
             int threadCount = 0;
+            Thread worker = Thread.CurrentThread;
             while (true)
             {
                 try
@@ -353,32 +354,42 @@ namespace cc
                     if (count > 0)
                     {
                         // The claim, the state change and the decrement happen together under the
-                        // lock, so no two workers take the same picture.
-                        Monitor.Enter(this);
-                        DateTime ts1 = DateTime.Now;
-                        imgInfo imgInfo1 = imgInfos.Find(aimgInfo => !aimgInfo.imgDel && aimgInfo.state == 0);
-                        imgInfo1.state = 1;
-                        count--;
-                        lv_images.Del(imgInfo1.imgName);
-                        Monitor.Exit(this);
+                        // lock, so no two workers take the same picture. A worker that finds none
+                        // left leaves the lock and ends at its next turn.
+                        DateTime ts1;
+                        imgInfo imgInfo1;
+                        lock (this)
+                        {
+                            ts1 = DateTime.Now;
+                            imgInfo1 = imgInfos.Find(aimgInfo => !aimgInfo.imgDel && aimgInfo.state == 0);
+                            imgInfo1.state = 1;
+                            count--;
+                            Invoke((MethodInvoker)delegate { lv_images.Del(imgInfo1.imgName); });
+                        }
                         ccfenge ccfenge = new ccfenge();
-                        ccfenge.imgfenge(imgInfo1.imgPath, ccDefault.nudWidth, ccDefault.undHeight, ccDefault.rtbHtmlTems, ccDefault.imgSavePath + "\\");
+                        ccfenge.imgfenge(imgInfo1.imgPath, ccDefault.nudWidth, ccDefault.undHeight, ccDefault.rtbHtmlTems, ccDefault.imgSavePath + Path.DirectorySeparatorChar);
                         imgInfo1.state = 2;
                         DateTime ts2 = DateTime.Now;
                         TimeSpan ts3 = ts2.Subtract(ts1);
                         // Running totals for this worker, reported in its final log line.
                         threadCountTime += ts3.TotalSeconds;
                         threadCount++;
-                        SendMessage(rtbTracking.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
-                        rtbTracking.AppendText(Thread.CurrentThread.Name + "完成分割： " + imgInfo1.imgName + " 的任务,用了" + ts3.TotalSeconds + "秒\n");
-                        tssl_count.Text = lv_images.Items.Count.ToString();
+                        Invoke((MethodInvoker)delegate
+                        {
+                            SendMessage(rtbTracking.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
+                            rtbTracking.AppendText(worker.Name + "完成分割： " + imgInfo1.imgName + " 的任务,用了" + ts3.TotalSeconds + "秒\n");
+                            tssl_count.Text = lv_images.Items.Count.ToString();
+                        });
                     }
                     else
                     {
-                        SendMessage(rtbTracking.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
-                        rtbTracking.AppendText("任务完成：" + Thread.CurrentThread.Name + "用了"+threadCountTime+"秒完成了"+threadCount+"图片!\n");
-                        //均分配完
-                        tsb_stop.Enabled = false;
+                        Invoke((MethodInvoker)delegate
+                        {
+                            SendMessage(rtbTracking.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
+                            rtbTracking.AppendText("任务完成：" + worker.Name + "用了"+threadCountTime+"秒完成了"+threadCount+"图片!\n");
+                            //均分配完
+                            tsb_stop.Enabled = false;
+                        });
                         // Abort throws ThreadAbortException. The empty catch cannot stop it,
                         // because the runtime rethrows it at the end of the catch, so the worker
                         // ends here.
@@ -451,7 +462,7 @@ namespace cc
 
         private void ccMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            ccini cini = new ccini(Environment.CurrentDirectory + "\\cc.ini"); ;
+            ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini"); ;
             cini.WriteInteger("cc", "cbType", ccDefault.cbType);
             cini.WriteInteger("cc", "nudWidth", ccDefault.nudWidth);
             cini.WriteInteger("cc", "undHeight", ccDefault.undHeight);
@@ -480,14 +491,14 @@ namespace cc
             Array array = (Array)e.Data.GetData(DataFormats.FileDrop);
             foreach (string path in array)
             {
-                if (!lv_images.isHave(path.Split('\\')[path.Split('\\').Length - 1]))
+                if (!lv_images.isHave(path.Split(Path.DirectorySeparatorChar)[path.Split(Path.DirectorySeparatorChar).Length - 1]))
                 {
                     try
                     {
                         FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                         Image image = Image.FromFile(path);
                         imgInfo i = new imgInfo();
-                        i.imgName = path.Split('\\')[path.Split('\\').Length - 1];
+                        i.imgName = path.Split(Path.DirectorySeparatorChar)[path.Split(Path.DirectorySeparatorChar).Length - 1];
                         i.imgSize = fs.Length;
                         i.imgWidth = image.Width;
                         i.imgHeight = image.Height;
@@ -502,9 +513,10 @@ namespace cc
                 }
                 else
                 {
-                    MessageBox.Show(path.Split('\\')[path.Split('\\').Length - 1] + "已经存在！");
+                    MessageBox.Show(path.Split(Path.DirectorySeparatorChar)[path.Split(Path.DirectorySeparatorChar).Length - 1] + "已经存在！");
                 }
             }
+            updateState();
 
         }
 

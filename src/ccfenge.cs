@@ -15,14 +15,14 @@ namespace cc
         /// </summary>
         public void imgfenge(string imagePath, int widthCount, int heightCount, string htmltems, String ImgSavePath)
         {
-            String ImgName = imagePath.Split('\\')[imagePath.Split('\\').Length - 1];
+            String ImgName = imagePath.Split(Path.DirectorySeparatorChar)[imagePath.Split(Path.DirectorySeparatorChar).Length - 1];
             String front = ".";
             // The extension is the text after the last dot. A file name with no dot gives ".name"
             // here, and the Remove below then leaves an empty base name.
             String ImgExten = front + ImgName.Split('.')[ImgName.Split('.').Length - 1];
             String ImgNameNoExten = ImgName.Remove(ImgName.Length - ImgExten.Length);
 
-            String Imgfilepath = ImgSavePath + ImgName + "\\";
+            String Imgfilepath = ImgSavePath + ImgName + Path.DirectorySeparatorChar;
 
             try
             {
@@ -77,7 +77,7 @@ namespace cc
                 }
                 HtmlBuilder.Append(htmltems.Substring(htmltems.IndexOf("[/tr]") + 5));
 
-                String HtmlpathFilename = Imgfilepath + "\\" + ImgNameNoExten + ".html";
+                String HtmlpathFilename = Imgfilepath + Path.DirectorySeparatorChar + ImgNameNoExten + ".html";
                 FileStream HtmlNot = new FileStream(@HtmlpathFilename, FileMode.Create, FileAccess.ReadWrite);
                 // The page is written in GB2312, so template text must be representable in that
                 // code page.
