@@ -37,8 +37,8 @@ namespace cc
             ccDefault.nudThreadSleep = (int)nudThreadSleep.Value;
             ccDefault.cbIsDefault = cbIsDefault.Checked;
             ccDefault.nudListHeight = (int)nudListHeight.Value;
-            ccDefault.btnColor1 = ColorTranslator.ToHtml(btnColor1.BackColor);
-            ccDefault.btnColor2 = ColorTranslator.ToHtml(btnColor2.BackColor);
+            ccDefault.btnColor1 = ColorTranslator.ToHtml(Color.FromArgb(btnColor1.BackColor.ToArgb()));
+            ccDefault.btnColor2 = ColorTranslator.ToHtml(Color.FromArgb(btnColor2.BackColor.ToArgb()));
             ccDefault.cbIsMax = cbIsMax.Checked;
             DialogResult = DialogResult.OK;
         }
