@@ -364,8 +364,8 @@ namespace cc
                             imgInfo1 = imgInfos.Find(aimgInfo => !aimgInfo.imgDel && aimgInfo.state == 0);
                             imgInfo1.state = 1;
                             count--;
-                            Invoke((MethodInvoker)delegate { lv_images.Del(imgInfo1.imgName); });
                         }
+                        Invoke((MethodInvoker)delegate { lv_images.Del(imgInfo1.imgName); });
                         ccfenge ccfenge = new ccfenge();
                         ccfenge.imgfenge(imgInfo1.imgPath, ccDefault.nudWidth, ccDefault.undHeight, ccDefault.rtbHtmlTems, ccDefault.imgSavePath + Path.DirectorySeparatorChar);
                         imgInfo1.state = 2;
