@@ -367,7 +367,7 @@ namespace cc
             this.lv_images.View = System.Windows.Forms.View.Details;
             this.lv_images.DragEnter += new System.Windows.Forms.DragEventHandler(this.lv_images_DragEnter);
             this.lv_images.DragDrop += new System.Windows.Forms.DragEventHandler(this.lv_images_DragDrop);
-            this.lv_images.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.lv_images_DrawItem);
+            this.lv_images.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.lv_images_ItemDrag);
             this.lv_images.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lv_images_KeyDown);
             this.lv_images.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.lv_images_ItemSelectionChanged);
             // 

@@ -35,6 +35,7 @@ namespace cc
         /// The master list behind every tree view filter. imgName is the lookup key everywhere, and
         /// the add paths refuse a name already in the list view. state 0 means waiting, 1 means
         /// being split and 2 means done. imgDel marks a picture as trashed without removing it.
+        /// Pictures are added, removed and claimed by the workers under the form's lock.
         /// </summary>
         List<imgInfo> imgInfos = new List<imgInfo>();
         /// <summary>
@@ -114,9 +115,10 @@ namespace cc
                                 i.imgSize = fi.Length;
                                 i.imgWidth = image.Width;
                                 i.imgHeight = image.Height;
+                                image.Dispose();
                                 i.imgPath = fi.FullName;
 
-                                imgInfos.Add(i);
+                                lock (this) imgInfos.Add(i);
                                 lv_images.addImgInfo(i);
                             }
                             else
@@ -140,9 +142,9 @@ namespace cc
             
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                // Stores the first selected file's full path. It is reused as InitialDirectory
+                // Stores the first selected file's folder. It is reused as InitialDirectory
                 // next time and saved to the INI on close.
-                ccDefault.dir = fileDialog.FileName;
+                ccDefault.dir = Path.GetDirectoryName(fileDialog.FileName);
                 string[] fileNames = fileDialog.FileNames;
                 foreach (var fileName in fileNames)
                 {
@@ -155,10 +157,12 @@ namespace cc
                         imgInfo i = new imgInfo();
                         i.imgName = fileName.Split(Path.DirectorySeparatorChar)[fileName.Split(Path.DirectorySeparatorChar).Length - 1];
                         i.imgSize = fs.Length;
+                        fs.Close();
                         i.imgWidth = image.Width;
                         i.imgHeight = image.Height;
+                        image.Dispose();
                         i.imgPath = fileName;
-                        imgInfos.Add(i);
+                        lock (this) imgInfos.Add(i);
                         lv_images.addImgInfo(i);
                     }
                     else
@@ -238,7 +242,7 @@ namespace cc
                     foreach (ListViewItem lvi in lv_images.SelectedItems)
                     {
                         MessageBox.Show(lvi.Text);
-                        imgInfos.Remove(imgInfos.Find(aimgInfo => aimgInfo.imgName == lvi.Text));
+                        lock (this) imgInfos.Remove(imgInfos.Find(aimgInfo => aimgInfo.imgName == lvi.Text));
                         lv_images.Items.RemoveAt(lvi.Index);
                     }
                     break;
@@ -272,7 +276,7 @@ namespace cc
                     foreach (ListViewItem lvi in lv_images.Items)
                     {
                         MessageBox.Show(lvi.Text);
-                        imgInfos.Remove(imgInfos.Find(aimgInfo => aimgInfo.imgName == lvi.Text));
+                        lock (this) imgInfos.Remove(imgInfos.Find(aimgInfo => aimgInfo.imgName == lvi.Text));
                     }
                     break;
             }
@@ -318,14 +322,17 @@ namespace cc
                 // Counted before the workers start; each worker keeps taking pictures until this
                 // reaches 0.
                 count = imgInfos.FindAll(aimgInfo => !aimgInfo.imgDel && aimgInfo.state == 0).Count;
-                threads = new Thread[ccDefault.nudThreads];
-                for (int i = 0; i < ccDefault.nudThreads; i++)
+                // After 暂停 the paused workers are resumed, running ones go on, and a slot whose
+                // worker has ended gets a new one; a new set is made only when none of the last is left.
+                if (threads == null || !Array.Exists(threads, t => t.IsAlive))
+                    threads = new Thread[ccDefault.nudThreads];
+                for (int i = 0; i < threads.Length; i++)
                 {
-                    if (threads[i] != null)
+                    if (threads[i] != null && (threads[i].ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
                     {
                         threads[i].Resume();
                     }
-                    else
+                    else if (threads[i] == null || !threads[i].IsAlive)
                     {
                         threads[i] = new Thread(new ParameterizedThreadStart(fengeSatrt));
                         threads[i].Name = "线程:" + (i + 1);
@@ -347,6 +354,7 @@ namespace cc
             double threadCountTime=0;
             int threadCount = 0;
             Thread worker = Thread.CurrentThread;
+            imgInfo imgInfo1 = null;
             while (true)
             {
                 try
@@ -354,14 +362,14 @@ namespace cc
                     if (count > 0)
                     {
                         // The claim, the state change and the decrement happen together under the
-                        // lock, so no two workers take the same picture. A worker that finds none
-                        // left leaves the lock and ends at its next turn.
+                        // lock, so no two workers take the same picture. When none is left (the rest
+                        // were trashed or taken), count drops to 0 and the worker ends at its next turn.
                         DateTime ts1;
-                        imgInfo imgInfo1;
                         lock (this)
                         {
                             ts1 = DateTime.Now;
                             imgInfo1 = imgInfos.Find(aimgInfo => !aimgInfo.imgDel && aimgInfo.state == 0);
+                            if (imgInfo1 == null) { count = 0; continue; }
                             imgInfo1.state = 1;
                             count--;
                         }
@@ -390,17 +398,22 @@ namespace cc
                             //均分配完
                             tsb_stop.Enabled = false;
                         });
-                        // Abort throws ThreadAbortException. The empty catch cannot stop it,
-                        // because the runtime rethrows it at the end of the catch, so the worker
-                        // ends here.
+                        // Abort throws ThreadAbortException. The catch below does not take it, so
+                        // the worker ends here.
                         Thread.CurrentThread.Abort();
                     }
                     // Placed after the work, so even the first picture starts without waiting.
                     Thread.Sleep(ccDefault.nudThreadSleep);
                 }
-                catch (Exception)
+                catch (Exception ex) when (!(ex is ThreadAbortException))
                 {
-
+                    // A picture whose split failed keeps state 1 and is reported in the log.
+                    if (imgInfo1 != null && imgInfo1.state == 1)
+                        Invoke((MethodInvoker)delegate
+                        {
+                            SendMessage(rtbTracking.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
+                            rtbTracking.AppendText(worker.Name + "分割失败： " + imgInfo1.imgName + "，" + ex.Message + "\n");
+                        });
                 }
             }
         }
@@ -442,9 +455,10 @@ namespace cc
             updateState();
             //均挂起线程
             tsb_stop.Enabled = false;
-            for (int i = 0; i < ccDefault.nudThreads; i++)
+            for (int i = 0; i < threads.Length; i++)
             {
-                threads[i].Suspend();
+                if (threads[i].IsAlive)
+                    threads[i].Suspend();
             }
 
         }
@@ -470,7 +484,9 @@ namespace cc
             cini.WriteBool("cc", "cbIsDefault", ccDefault.cbIsDefault);
             cini.WriteInteger("cc", "nudThreads", ccDefault.nudThreads);
             cini.WriteInteger("cc", "nudThreadSleep", ccDefault.nudThreadSleep);
-            cini.WriteString("cc", "rtbHtmlTems", ccDefault.rtbHtmlTems);
+            // A line break would end the INI value and lose the rest of the template at the next
+            // start, so the template's breaks are written as spaces.
+            cini.WriteString("cc", "rtbHtmlTems", ccDefault.rtbHtmlTems.Replace("\n", " "));
             cini.WriteInteger("cc", "nudListHeight", ccDefault.nudListHeight);
             cini.WriteString("cc", "btnColor1", ccDefault.btnColor1);
             cini.WriteString("cc", "btnColor2", ccDefault.btnColor2);
@@ -500,10 +516,12 @@ namespace cc
                         imgInfo i = new imgInfo();
                         i.imgName = path.Split(Path.DirectorySeparatorChar)[path.Split(Path.DirectorySeparatorChar).Length - 1];
                         i.imgSize = fs.Length;
+                        fs.Close();
                         i.imgWidth = image.Width;
                         i.imgHeight = image.Height;
+                        image.Dispose();
                         i.imgPath = path;
-                        imgInfos.Add(i);
+                        lock (this) imgInfos.Add(i);
                         lv_images.addImgInfo(i);
                     }
                     catch (Exception )
@@ -526,7 +544,7 @@ namespace cc
             if (e.Data.GetDataPresent(DataFormats.FileDrop)) e.Effect = DragDropEffects.Link; else     e.Effect = DragDropEffects.None;
         }
 
-        private void lv_images_DrawItem(object sender, DrawListViewItemEventArgs e)
+        private void lv_images_ItemDrag(object sender, ItemDragEventArgs e)
         {
             DoDragDrop(e.Item, DragDropEffects.Move);
         } 

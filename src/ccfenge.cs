@@ -24,11 +24,12 @@ namespace cc
 
             String Imgfilepath = ImgSavePath + ImgName + Path.DirectorySeparatorChar;
 
+            Image sourceImage = null;
             try
             {
                 if (!System.IO.Directory.Exists(Imgfilepath))//判断目录是否存在
                     System.IO.Directory.CreateDirectory(Imgfilepath);//创建目录
-                Image sourceImage = Image.FromFile(@imagePath);
+                sourceImage = Image.FromFile(@imagePath);
                 // Tile size is rounded up so the tiles cover the whole image. For 1000 px across 3
                 // tiles, each is 334 px and the last one is clipped to 332.
                 int ChunWidth = int.Parse(Math.Ceiling(sourceImage.Width * 1.0 / widthCount * 1.0).ToString());
@@ -46,6 +47,10 @@ namespace cc
                     ChunHeight = heightCount;
                     heightCount = Tem;
                 }
+                // As many tiles as the rounded-up size needs to cover the image, so none starts past
+                // its edge: 40 across 100 px gives 3 px tiles, 34 of them.
+                widthCount = int.Parse(Math.Ceiling(sourceImage.Width * 1.0 / ChunWidth).ToString());
+                heightCount = int.Parse(Math.Ceiling(sourceImage.Height * 1.0 / ChunHeight).ToString());
 
                 StringBuilder HtmlBuilder = new StringBuilder();
                 // The template must hold [tr], [td], [/td] and [/tr] in this order. Text before
@@ -66,8 +71,7 @@ namespace cc
                         HtmlBuilder.Append(itemText); HtmlBuilder.Append(Environment.NewLine);
                         int x = j * ChunWidth;
                         int y = i * ChunHeight;
-                        // Edge tiles are shrunk to what is left of the image. With few pixels and
-                        // many tiles, x can go past the width and give a zero or negative size.
+                        // Edge tiles are shrunk to what is left of the image.
                         int cwidth = x + ChunWidth > sourceImage.Width ? sourceImage.Width - x : ChunWidth;
                         int cheight = y + ChunHeight > sourceImage.Height ? sourceImage.Height - y : ChunHeight;
 
@@ -92,7 +96,8 @@ namespace cc
             catch (Exception ex)
             {
                 // Any failure is rethrown as a plain Exception with the original as its inner
-                // exception. The source image is not disposed on this path.
+                // exception, once the source image is released.
+                if (sourceImage != null) sourceImage.Dispose();
                 throw new Exception(ex.Message, ex);
             }
 
@@ -104,17 +109,19 @@ namespace cc
             Graphics CreatFromImg_0 = Graphics.FromImage(Smallimg_0);
             CreatFromImg_0.DrawImage(inputImg, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
             CreatFromImg_0.Save();
+            CreatFromImg_0.Dispose();
 
-            // Only jpg, jpe, jpeg and bmp are saved. Any other extension draws the tile and writes
-            // no file, while the HTML still refers to it.
+            // jpg, jpe and jpeg are saved as JPEG and bmp as BMP; any other extension keeps the
+            // source picture's own format.
             String fileext = filefullname.Split('.')[filefullname.Split('.').Length - 1].ToLower();
             switch (fileext)
             {
                 case "jpg": case "jpe": case "jpeg":
                     Smallimg_0.Save(@filefullname, System.Drawing.Imaging.ImageFormat.Jpeg); break;
                 case "bmp": Smallimg_0.Save(@filefullname, System.Drawing.Imaging.ImageFormat.Bmp); break;
-                default: break;
+                default: Smallimg_0.Save(@filefullname, inputImg.RawFormat); break;
             }
+            Smallimg_0.Dispose();
         }
     }
 }

@@ -18,9 +18,9 @@ namespace cc
             }
             else
             {
-                // Matching is a case-insensitive prefix match from index 0, so "cat" also finds an
-                // item named "category".
-                if (this.FindItemWithText(itemText, false, 0) == null)
+                // Matching is a case-insensitive whole-text match from index 0, so "cat" does not
+                // find an item named "category".
+                if (this.FindItemWithText(itemText, false, 0, false) == null)
                     return false;
                 else
                     return true;
@@ -34,10 +34,10 @@ namespace cc
             }
             else
             {
-                // If no item matches, null is passed to Remove and the method still returns true,
-                // so a true result does not prove that something was removed.
-                this.Items.Remove(this.FindItemWithText(itemText, false, 0));
-                return true;
+                // Matched as in isHave; false when no item has that text.
+                ListViewItem item = this.FindItemWithText(itemText, false, 0, false);
+                this.Items.Remove(item);
+                return item != null;
             }
 
         }

@@ -123,16 +123,18 @@ namespace cc.Tests
         }
 
         [Fact]
-        public void ListViewCcFindsFromTheStartWithoutCaseAndDeletes()
+        public void ListViewCcFindsWholeNamesWithoutCaseAndDeletes()
         {
             ListViewCc list = new ListViewCc();
             Assert.False(list.isHave("a"));
-            list.addImgInfo(new imgInfo { imgName = "Photo.jpg", imgPath = "/p/Photo.jpg" });
+            list.addImgInfo(new imgInfo { imgName = "Photo.jpeg", imgPath = "/p/Photo.jpeg" });
             list.addImgInfo(new imgInfo { imgName = "x.jpg", imgPath = "/p/x.jpg" });
-            Assert.True(list.isHave("photo.JPG"));
-            Assert.True(list.isHave("pho"));
-            Assert.False(list.isHave("hoto.jpg"));
-            Assert.True(list.Del("PHOTO.JPG"));
+            Assert.True(list.isHave("photo.JPEG"));
+            Assert.False(list.isHave("Photo.jpe"));
+            Assert.False(list.isHave("hoto.jpeg"));
+            list.Del("Photo.jpe");
+            Assert.Equal(2, list.Items.Count);
+            Assert.True(list.Del("PHOTO.JPEG"));
             Assert.Equal("x.jpg", list.Items.Cast<ListViewItem>().Single().Text);
         }
     }

@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -51,6 +50,16 @@ namespace cc.Tests
             new ccfenge().imgfenge(picture, 128, 150, Template, Path.Combine(dir, "out") + Path.DirectorySeparatorChar);
             ccDefault.cbType = 0;
             AssertTiles(Path.Combine(dir, "out", "a.bmp"), ".bmp", new[] { 128, 128, 54 }, new[] { 150, 55 }, ImageFormat.Bmp);
+        }
+
+        [Fact]
+        public void ManyTilesOverFewPixelsAndAPngStillGiveEveryTile()
+        {
+            ccDefault.cbType = 0;
+            string dir = Ui.NewDir();
+            string picture = Ui.Picture(dir, "a.png", 100, 10, ImageFormat.Png);
+            new ccfenge().imgfenge(picture, 40, 1, Template, Path.Combine(dir, "out") + Path.DirectorySeparatorChar);
+            AssertTiles(Path.Combine(dir, "out", "a.png"), ".png", Enumerable.Repeat(3, 33).Concat(new[] { 1 }).ToArray(), new[] { 10 }, ImageFormat.Png);
         }
 
         [Fact]
@@ -102,32 +111,45 @@ namespace cc.Tests
         }
 
         [Fact]
-        public void PauseStopsTheSplitAndSplitGoesOnWithTheRest()
+        public void PauseStopsTheSplitAndSplitResumesThePausedWorker()
         {
             string dir = Ui.NewDir();
             ccMain main = Runner(dir, 1, 1500);
             List<imgInfo> infos = Ui.Get<List<imgInfo>>(main, "imgInfos");
+            RichTextBox log = Ui.Get<RichTextBox>(main, "rtbTracking");
             Add(main, dir, "a.jpg", "b.jpg", "c.jpg");
             Ui.Call(main, "tsb_run_Click", main, EventArgs.Empty);
-            Thread[] paused = Ui.Get<Thread[]>(main, "threads");
-            try
-            {
-                Ui.Until(() => infos.Count(i => i.state == 2) == 1);
-                Ui.Call(main, "tsb_stop_Click", main, EventArgs.Empty);
-                Assert.True(Ui.Get<ToolStripButton>(main, "tsb_run").Enabled);
-                DateTime until = DateTime.Now.AddSeconds(2.5);
-                Ui.Until(() => DateTime.Now > until);
-                Assert.Equal(1, infos.Count(i => i.state == 2));
-                ccDefault.nudThreadSleep = 0;
-                Ui.Call(main, "tsb_run_Click", main, EventArgs.Empty);
-                Ui.Until(() => infos.All(i => i.state == 2));
-            }
-            finally
-            {
-#pragma warning disable 618
-                paused[0].Resume();
-#pragma warning restore 618
-            }
+            Ui.Until(() => infos.Count(i => i.state == 2) == 1);
+            Ui.Call(main, "tsb_stop_Click", main, EventArgs.Empty);
+            Assert.True(Ui.Get<ToolStripButton>(main, "tsb_run").Enabled);
+            DateTime until = DateTime.Now.AddSeconds(2.5);
+            Ui.Until(() => DateTime.Now > until);
+            Assert.Equal(1, infos.Count(i => i.state == 2));
+            ccDefault.nudThreadSleep = 0;
+            Ui.Call(main, "tsb_run_Click", main, EventArgs.Empty);
+            Ui.Until(() => log.Text.Contains("任务完成："));
+            Assert.All(infos, info => Assert.Equal(2, info.state));
+            Assert.Contains("秒完成了3图片!", log.Text);
+            main.Hide();
+        }
+
+        [Fact]
+        public void AFailedSplitIsLoggedAndTrashingTheRestEndsTheRun()
+        {
+            string dir = Ui.NewDir();
+            ccMain main = Runner(dir, 1, 1000);
+            List<imgInfo> infos = Ui.Get<List<imgInfo>>(main, "imgInfos");
+            RichTextBox log = Ui.Get<RichTextBox>(main, "rtbTracking");
+            Add(main, dir, "a.jpg", "b.jpg", "c.jpg");
+            File.Delete(Path.Combine(dir, "b.jpg"));
+            Ui.Call(main, "tsb_run_Click", main, EventArgs.Empty);
+            Ui.Until(() => infos[0].state == 2);
+            Ui.Get<ListViewCc>(main, "lv_images").Items.Cast<ListViewItem>().Single(item => item.Text == "c.jpg").Selected = true;
+            Ui.Call(main, "删除ToolStripMenuItem_Click", main, EventArgs.Empty);
+            Ui.Until(() => log.Text.Contains("任务完成："), 10);
+            Assert.Contains("线程:1分割失败： b.jpg", log.Text);
+            Assert.Equal(new[] { 2, 1, 0 }, infos.Select(i => i.state));
+            Assert.False(Directory.Exists(Path.Combine(dir, "imgSplit", "c.jpg")));
             main.Hide();
         }
     }
