@@ -16,7 +16,7 @@ namespace cc
         /// </summary>
         private static int _cbType;
         private static int _nudWidth;
-        private static int _undHeight;
+        private static int _nudHeight;
         private static string _imgSavePath;
         private static bool _cbIsDefault;
         private static int _nudThreads;
@@ -42,10 +42,10 @@ namespace cc
             set { _nudWidth = value; }
         }
 
-        public static int undHeight
+        public static int nudHeight
         {
-            get { return _undHeight; }
-            set { _undHeight = value; }
+            get { return _nudHeight; }
+            set { _nudHeight = value; }
         }
 
         public static string imgSavePath

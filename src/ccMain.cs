@@ -58,7 +58,7 @@ namespace cc
             ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini"); ;
             ccDefault.cbType = cini.ReadInteger("cc", "cbType", 0);
             ccDefault.nudWidth = cini.ReadInteger("cc", "nudWidth", 10);
-            ccDefault.undHeight = cini.ReadInteger("cc", "undHeight", 10);
+            ccDefault.nudHeight = cini.ReadInteger("cc", "undHeight", 10);
             ccDefault.imgSavePath = cini.ReadString("cc", "imgSavePath", Environment.CurrentDirectory + Path.DirectorySeparatorChar + "imgSplit");
             ccDefault.cbIsDefault = cini.ReadBool("cc", "cbIsDefault", false);
             ccDefault.nudThreads = cini.ReadInteger("cc", "nudThreads", 5);
@@ -334,7 +334,7 @@ namespace cc
                     }
                     else if (threads[i] == null || !threads[i].IsAlive)
                     {
-                        threads[i] = new Thread(new ParameterizedThreadStart(fengeSatrt));
+                        threads[i] = new Thread(new ParameterizedThreadStart(fengeStart));
                         threads[i].Name = "线程:" + (i + 1);
                         threads[i].Start(i);
                     }
@@ -349,7 +349,7 @@ namespace cc
         /// and decrements count. It splits the picture outside the lock, marks it 2 and logs the
         /// elapsed seconds. It then sleeps nudThreadSleep ms (default 1000) before the next claim.
         /// </summary>
-        private void fengeSatrt(object obj)
+        private void fengeStart(object obj)
         {
             double threadCountTime=0;
             int threadCount = 0;
@@ -375,7 +375,7 @@ namespace cc
                         }
                         Invoke((MethodInvoker)delegate { lv_images.Del(imgInfo1.imgName); });
                         ccfenge ccfenge = new ccfenge();
-                        ccfenge.imgfenge(imgInfo1.imgPath, ccDefault.nudWidth, ccDefault.undHeight, ccDefault.rtbHtmlTems, ccDefault.imgSavePath + Path.DirectorySeparatorChar);
+                        ccfenge.imgfenge(imgInfo1.imgPath, ccDefault.nudWidth, ccDefault.nudHeight, ccDefault.rtbHtmlTems, ccDefault.imgSavePath + Path.DirectorySeparatorChar);
                         imgInfo1.state = 2;
                         DateTime ts2 = DateTime.Now;
                         TimeSpan ts3 = ts2.Subtract(ts1);
@@ -479,7 +479,7 @@ namespace cc
             ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini"); ;
             cini.WriteInteger("cc", "cbType", ccDefault.cbType);
             cini.WriteInteger("cc", "nudWidth", ccDefault.nudWidth);
-            cini.WriteInteger("cc", "undHeight", ccDefault.undHeight);
+            cini.WriteInteger("cc", "undHeight", ccDefault.nudHeight);
             cini.WriteString("cc", "imgSavePath", ccDefault.imgSavePath);
             cini.WriteBool("cc", "cbIsDefault", ccDefault.cbIsDefault);
             cini.WriteInteger("cc", "nudThreads", ccDefault.nudThreads);

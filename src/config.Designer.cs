@@ -29,7 +29,7 @@ namespace cc
             this.label2 = new System.Windows.Forms.Label();
             this.nudWidth = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
-            this.undHeight = new System.Windows.Forms.NumericUpDown();
+            this.nudHeight = new System.Windows.Forms.NumericUpDown();
             this.label4 = new System.Windows.Forms.Label();
             this.imgSavePath = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
@@ -86,13 +86,13 @@ namespace cc
             this.label3.Location = new System.Drawing.Point(210, 43);
             this.label3.Text = "高：";
             // 
-            // undHeight
+            // nudHeight
             // 
-            this.undHeight.Location = new System.Drawing.Point(250, 40);
-            this.undHeight.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
-            this.undHeight.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.undHeight.Name = "undHeight";
-            this.undHeight.Size = new System.Drawing.Size(80, 21);
+            this.nudHeight.Location = new System.Drawing.Point(250, 40);
+            this.nudHeight.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
+            this.nudHeight.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nudHeight.Name = "nudHeight";
+            this.nudHeight.Size = new System.Drawing.Size(80, 21);
             // 
             // label4
             // 
@@ -228,7 +228,7 @@ namespace cc
             this.Controls.Add(this.label2);
             this.Controls.Add(this.nudWidth);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.undHeight);
+            this.Controls.Add(this.nudHeight);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.imgSavePath);
             this.Controls.Add(this.label5);
@@ -262,7 +262,7 @@ namespace cc
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.NumericUpDown nudWidth;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.NumericUpDown undHeight;
+        private System.Windows.Forms.NumericUpDown nudHeight;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox imgSavePath;
         private System.Windows.Forms.Label label5;

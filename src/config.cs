@@ -14,7 +14,7 @@ namespace cc
             InitializeComponent();
             cbType.SelectedIndex = ccDefault.cbType == 1 ? 1 : 0;
             nudWidth.Value = ccDefault.nudWidth;
-            undHeight.Value = ccDefault.undHeight;
+            nudHeight.Value = ccDefault.nudHeight;
             imgSavePath.Text = ccDefault.imgSavePath;
             rtbHtmlTems.Text = ccDefault.rtbHtmlTems;
             nudThreads.Value = ccDefault.nudThreads;
@@ -30,7 +30,7 @@ namespace cc
         {
             ccDefault.cbType = cbType.SelectedIndex;
             ccDefault.nudWidth = (int)nudWidth.Value;
-            ccDefault.undHeight = (int)undHeight.Value;
+            ccDefault.nudHeight = (int)nudHeight.Value;
             ccDefault.imgSavePath = imgSavePath.Text;
             ccDefault.rtbHtmlTems = rtbHtmlTems.Text;
             ccDefault.nudThreads = (int)nudThreads.Value;

@@ -16,7 +16,7 @@ namespace cc.Tests
             Assert.Equal(3, ccDefault.nudThreads);
             Assert.True(ccDefault.cbIsDefault);
             Assert.Equal("/tmp/out", ccDefault.imgSavePath);
-            Assert.Equal(10, ccDefault.undHeight);
+            Assert.Equal(10, ccDefault.nudHeight);
             TreeView tree = Ui.Get<TreeView>(main, "treeView1");
             Assert.Equal("spliting", tree.SelectedNode.Name);
             Assert.True(tree.Nodes[0].IsExpanded);
