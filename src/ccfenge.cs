@@ -16,10 +16,9 @@ namespace cc
         public void imgfenge(string imagePath, int widthCount, int heightCount, string htmltems, String ImgSavePath)
         {
             String ImgName = imagePath.Split(Path.DirectorySeparatorChar)[imagePath.Split(Path.DirectorySeparatorChar).Length - 1];
-            String front = ".";
             // The extension is the text after the last dot. A file name with no dot gives ".name"
             // here, and the Remove below then leaves an empty base name.
-            String ImgExten = front + ImgName.Split('.')[ImgName.Split('.').Length - 1];
+            String ImgExten = "." + ImgName.Split('.')[ImgName.Split('.').Length - 1];
             String ImgNameNoExten = ImgName.Remove(ImgName.Length - ImgExten.Length);
 
             String Imgfilepath = ImgSavePath + ImgName + Path.DirectorySeparatorChar;
@@ -29,11 +28,11 @@ namespace cc
             {
                 if (!System.IO.Directory.Exists(Imgfilepath))//判断目录是否存在
                     System.IO.Directory.CreateDirectory(Imgfilepath);//创建目录
-                sourceImage = Image.FromFile(@imagePath);
+                sourceImage = Image.FromFile(imagePath);
                 // Tile size is rounded up so the tiles cover the whole image. For 1000 px across 3
                 // tiles, each is 334 px and the last one is clipped to 332.
-                int ChunWidth = int.Parse(Math.Ceiling(sourceImage.Width * 1.0 / widthCount * 1.0).ToString());
-                int ChunHeight = int.Parse(Math.Ceiling(sourceImage.Height * 1.0 / heightCount * 1.0).ToString());
+                int ChunWidth = (int)Math.Ceiling(sourceImage.Width * 1.0 / widthCount);
+                int ChunHeight = (int)Math.Ceiling(sourceImage.Height * 1.0 / heightCount);
 
                 // With cbType 1 the two inputs are read as tile width and height in pixels, not as
                 // tile counts, so the values are swapped. The count then comes from the ceiling
@@ -49,8 +48,8 @@ namespace cc
                 }
                 // As many tiles as the rounded-up size needs to cover the image, so none starts past
                 // its edge: 40 across 100 px gives 3 px tiles, 34 of them.
-                widthCount = int.Parse(Math.Ceiling(sourceImage.Width * 1.0 / ChunWidth).ToString());
-                heightCount = int.Parse(Math.Ceiling(sourceImage.Height * 1.0 / ChunHeight).ToString());
+                widthCount = (int)Math.Ceiling(sourceImage.Width * 1.0 / ChunWidth);
+                heightCount = (int)Math.Ceiling(sourceImage.Height * 1.0 / ChunHeight);
 
                 StringBuilder HtmlBuilder = new StringBuilder();
                 // The template must hold [tr], [td], [/td] and [/tr] in this order. Text before
@@ -82,14 +81,14 @@ namespace cc
                 HtmlBuilder.Append(htmltems.Substring(htmltems.IndexOf("[/tr]") + 5));
 
                 String HtmlpathFilename = Imgfilepath + Path.DirectorySeparatorChar + ImgNameNoExten + ".html";
-                FileStream HtmlNot = new FileStream(@HtmlpathFilename, FileMode.Create, FileAccess.ReadWrite);
+                FileStream HtmlFile = new FileStream(HtmlpathFilename, FileMode.Create, FileAccess.ReadWrite);
                 // The page is written in GB2312, so template text must be representable in that
                 // code page.
-                StreamWriter HtmlNotWriter = new StreamWriter(HtmlNot, System.Text.Encoding.GetEncoding("gb2312"));
-                HtmlNotWriter.Write(HtmlBuilder.ToString());
-                HtmlNotWriter.Flush();
-                HtmlNotWriter.Close();
-                HtmlNot.Close();
+                StreamWriter HtmlWriter = new StreamWriter(HtmlFile, System.Text.Encoding.GetEncoding("gb2312"));
+                HtmlWriter.Write(HtmlBuilder.ToString());
+                HtmlWriter.Flush();
+                HtmlWriter.Close();
+                HtmlFile.Close();
 
                 sourceImage.Dispose();
             }
@@ -105,11 +104,11 @@ namespace cc
 
         private void Creatpic(Image inputImg, Rectangle rect, String filefullname)
         {
-            Bitmap Smallimg_0 = new Bitmap(rect.Width, rect.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics CreatFromImg_0 = Graphics.FromImage(Smallimg_0);
-            CreatFromImg_0.DrawImage(inputImg, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
-            CreatFromImg_0.Save();
-            CreatFromImg_0.Dispose();
+            Bitmap SmallImg = new Bitmap(rect.Width, rect.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics SmallImgGraphics = Graphics.FromImage(SmallImg);
+            SmallImgGraphics.DrawImage(inputImg, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+            SmallImgGraphics.Save();
+            SmallImgGraphics.Dispose();
 
             // jpg, jpe and jpeg are saved as JPEG and bmp as BMP; any other extension keeps the
             // source picture's own format.
@@ -117,11 +116,11 @@ namespace cc
             switch (fileext)
             {
                 case "jpg": case "jpe": case "jpeg":
-                    Smallimg_0.Save(@filefullname, System.Drawing.Imaging.ImageFormat.Jpeg); break;
-                case "bmp": Smallimg_0.Save(@filefullname, System.Drawing.Imaging.ImageFormat.Bmp); break;
-                default: Smallimg_0.Save(@filefullname, inputImg.RawFormat); break;
+                    SmallImg.Save(filefullname, System.Drawing.Imaging.ImageFormat.Jpeg); break;
+                case "bmp": SmallImg.Save(filefullname, System.Drawing.Imaging.ImageFormat.Bmp); break;
+                default: SmallImg.Save(filefullname, inputImg.RawFormat); break;
             }
-            Smallimg_0.Dispose();
+            SmallImg.Dispose();
         }
     }
 }
