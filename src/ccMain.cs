@@ -55,7 +55,7 @@ namespace cc
         /// </summary>
         private void ccMain_Load(object sender, EventArgs e)
         {
-            ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini"); ;
+            ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini");
             ccDefault.cbType = cini.ReadInteger("cc", "cbType", 0);
             ccDefault.nudWidth = cini.ReadInteger("cc", "nudWidth", 10);
             ccDefault.nudHeight = cini.ReadInteger("cc", "undHeight", 10);
@@ -354,7 +354,7 @@ namespace cc
             double threadCountTime=0;
             int threadCount = 0;
             Thread worker = Thread.CurrentThread;
-            imgInfo imgInfo1 = null;
+            imgInfo claimed = null;
             while (true)
             {
                 try
@@ -364,28 +364,27 @@ namespace cc
                         // The claim, the state change and the decrement happen together under the
                         // lock, so no two workers take the same picture. When none is left (the rest
                         // were trashed or taken), count drops to 0 and the worker ends at its next turn.
-                        DateTime ts1;
+                        DateTime startTime;
                         lock (this)
                         {
-                            ts1 = DateTime.Now;
-                            imgInfo1 = imgInfos.Find(aimgInfo => !aimgInfo.imgDel && aimgInfo.state == 0);
-                            if (imgInfo1 == null) { count = 0; continue; }
-                            imgInfo1.state = 1;
+                            startTime = DateTime.Now;
+                            claimed = imgInfos.Find(aimgInfo => !aimgInfo.imgDel && aimgInfo.state == 0);
+                            if (claimed == null) { count = 0; continue; }
+                            claimed.state = 1;
                             count--;
                         }
-                        Invoke((MethodInvoker)delegate { lv_images.Del(imgInfo1.imgName); });
+                        Invoke((MethodInvoker)delegate { lv_images.Del(claimed.imgName); });
                         ccfenge ccfenge = new ccfenge();
-                        ccfenge.imgfenge(imgInfo1.imgPath, ccDefault.nudWidth, ccDefault.nudHeight, ccDefault.rtbHtmlTems, ccDefault.imgSavePath + Path.DirectorySeparatorChar);
-                        imgInfo1.state = 2;
-                        DateTime ts2 = DateTime.Now;
-                        TimeSpan ts3 = ts2.Subtract(ts1);
+                        ccfenge.imgfenge(claimed.imgPath, ccDefault.nudWidth, ccDefault.nudHeight, ccDefault.rtbHtmlTems, ccDefault.imgSavePath + Path.DirectorySeparatorChar);
+                        claimed.state = 2;
+                        TimeSpan elapsed = DateTime.Now.Subtract(startTime);
                         // Running totals for this worker, reported in its final log line.
-                        threadCountTime += ts3.TotalSeconds;
+                        threadCountTime += elapsed.TotalSeconds;
                         threadCount++;
                         Invoke((MethodInvoker)delegate
                         {
                             SendMessage(rtbTracking.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
-                            rtbTracking.AppendText(worker.Name + "完成分割： " + imgInfo1.imgName + " 的任务,用了" + ts3.TotalSeconds + "秒\n");
+                            rtbTracking.AppendText(worker.Name + "完成分割： " + claimed.imgName + " 的任务,用了" + elapsed.TotalSeconds + "秒\n");
                             tssl_count.Text = lv_images.Items.Count.ToString();
                         });
                     }
@@ -408,11 +407,11 @@ namespace cc
                 catch (Exception ex) when (!(ex is ThreadAbortException))
                 {
                     // A picture whose split failed keeps state 1 and is reported in the log.
-                    if (imgInfo1 != null && imgInfo1.state == 1)
+                    if (claimed != null && claimed.state == 1)
                         Invoke((MethodInvoker)delegate
                         {
                             SendMessage(rtbTracking.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
-                            rtbTracking.AppendText(worker.Name + "分割失败： " + imgInfo1.imgName + "，" + ex.Message + "\n");
+                            rtbTracking.AppendText(worker.Name + "分割失败： " + claimed.imgName + "，" + ex.Message + "\n");
                         });
                 }
             }
@@ -476,7 +475,7 @@ namespace cc
 
         private void ccMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini"); ;
+            ccini cini = new ccini(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "cc.ini");
             cini.WriteInteger("cc", "cbType", ccDefault.cbType);
             cini.WriteInteger("cc", "nudWidth", ccDefault.nudWidth);
             cini.WriteInteger("cc", "undHeight", ccDefault.nudHeight);

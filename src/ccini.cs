@@ -75,7 +75,7 @@ internal class ccini
         // The size passed is GetUpperBound, one less than the length, so the last byte stays zero
         // and the trim below always finds the end.
         Byte[] Buffer = new Byte[65535];
-        int bufLen = GetPrivateProfileString(Section, Ident, Default, Buffer, Buffer.GetUpperBound(0), FileName);
+        GetPrivateProfileString(Section, Ident, Default, Buffer, Buffer.GetUpperBound(0), FileName);
         //必须设置0（系统默认的代码页）的编码方式，否则无法支持中文
         string s = Encoding.GetEncoding(0).GetString(Buffer);
         // The whole 64K buffer is decoded, so trailing nulls must be trimmed. Outer whitespace of
@@ -151,8 +151,7 @@ internal class ccini
     {
         //Note:必须得用Bytes来实现，StringBuilder只能取到第一个Section
         byte[] Buffer = new byte[65535];
-        int bufLen = 0;
-        bufLen = GetPrivateProfileString(null, null, null, Buffer,
+        int bufLen = GetPrivateProfileString(null, null, null, Buffer,
          Buffer.GetUpperBound(0), FileName);
         GetStringsFromBuffer(Buffer, bufLen, SectionList);
     }
