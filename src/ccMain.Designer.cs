@@ -40,7 +40,7 @@ namespace cc
             treeNode3,
             treeNode4});
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.wToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.文件FToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打开文件夹OToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打开图片PToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.退出XToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -81,7 +81,7 @@ namespace cc
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.wToolStripMenuItem,
+            this.文件FToolStripMenuItem,
             this.工具TToolStripMenuItem,
             this.帮助HToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -90,15 +90,15 @@ namespace cc
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // wToolStripMenuItem
+            // 文件FToolStripMenuItem
             // 
-            this.wToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.文件FToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.打开文件夹OToolStripMenuItem,
             this.打开图片PToolStripMenuItem,
             this.退出XToolStripMenuItem});
-            this.wToolStripMenuItem.Name = "wToolStripMenuItem";
-            this.wToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
-            this.wToolStripMenuItem.Text = "文件(&F)";
+            this.文件FToolStripMenuItem.Name = "文件FToolStripMenuItem";
+            this.文件FToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
+            this.文件FToolStripMenuItem.Text = "文件(&F)";
             // 
             // 打开文件夹OToolStripMenuItem
             // 
@@ -423,7 +423,7 @@ namespace cc
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem wToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 文件FToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 打开文件夹OToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 打开图片PToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 退出XToolStripMenuItem;
